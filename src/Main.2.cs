@@ -1,0 +1,538 @@
+using Microsoft.Win32;
+using System.Net.NetworkInformation;
+using System.Data;
+using System.Diagnostics;
+using System.Drawing.Text;
+using System.IO.Compression;
+using System.Management;
+using System.Media;
+using System.Runtime.Versioning;
+using System.Security.Cryptography;
+using System.Security.Principal;
+
+namespace DJ_Required_Setup
+{
+    public partial class Main : Form
+    {
+        private void checkBox4_CheckedChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                // An empty Font setting means no custom font is stored, so only the window height
+                // follows checkBox4 and the designer layout is kept.
+                if (MasterSettings.Globals.Font == "")
+                {
+                    if (checkBox4.Checked)
+                    {
+                        Size = new Size(917, 812);
+                    }
+                    else
+                    {
+                        Size = new Size(917, 335);
+                    }
+                }
+                else
+                {
+                    // Every control parses the stored invariant string again, so each one gets its
+                    // own Font instance. A string the converter cannot parse throws and lands in
+                    // the catch below.
+                    var converter = new FontConverter();
+                    var x = MasterSettings.Globals.Font;
+                    menuStrip1.Font = converter.ConvertFromInvariantString(x) as Font;
+                    dataGridView1.Font = converter.ConvertFromInvariantString(x) as Font;
+                    dataGridView2.Font = converter.ConvertFromInvariantString(x) as Font;
+                    label3.Font = converter.ConvertFromInvariantString(x) as Font;
+                    Console.Font = converter.ConvertFromInvariantString(x) as Font;
+                    MessageBox1.Font = converter.ConvertFromInvariantString(x) as Font;
+                    comboBox1.Font = converter.ConvertFromInvariantString(x) as Font;
+                    comboBox2.Font = converter.ConvertFromInvariantString(x) as Font;
+                    comboBox3.Font = converter.ConvertFromInvariantString(x) as Font;
+                    comboBox4.Font = converter.ConvertFromInvariantString(x) as Font;
+                    comboBox5.Font = converter.ConvertFromInvariantString(x) as Font;
+                    comboBox6.Font = converter.ConvertFromInvariantString(x) as Font;
+                    checkBox4.Font = converter.ConvertFromInvariantString(x) as Font;
+                    checkBox2.Font = converter.ConvertFromInvariantString(x) as Font;
+                    button2.Font = converter.ConvertFromInvariantString(x) as Font;
+                    button1.Font = converter.ConvertFromInvariantString(x) as Font;
+                    button3.Font = converter.ConvertFromInvariantString(x) as Font;
+                    label4.Font = converter.ConvertFromInvariantString(x) as Font;
+                    label1.Font = converter.ConvertFromInvariantString(x) as Font;
+                    //ok now this is where its gonna get a bit ugly!
+                    if (button1.Font.Size == 9 || button1.Font.Size == 9.25)
+                    {
+                        if (checkBox4.Checked)
+                        {
+                            Size = new Size(917, 812);
+                        }
+                        else
+                        {
+                            Size = new Size(917, 335);
+                        }
+                        dataGridView1.Location = new Point(12, 32);
+                        label3.Location = new Point(13, 189);
+                        label3.Visible = false;
+                        label3.Text = "Key Notes: Hour = Hour of Request in Format DD-MM-HH:00:00, Dedicated Name, Message, Requester.";
+                        Console.Location = new Point(12, 218);
+                        MessageBox1.Location = new Point(13, 247);
+                        comboBox4.Location = new Point(651, 32);
+                        comboBox1.Location = new Point(594, 32);
+                        comboBox5.Location = new Point(594, 61);
+                        comboBox2.Location = new Point(594, 86);
+                        comboBox6.Location = new Point(651, 115);
+                        checkBox4.Location = new Point(594, 144);
+                        label1.Location = new Point(604, 118);
+                        checkBox2.Location = new Point(748, 144);
+                        label4.Hide();
+                        button5.Location = new Point(750, 169);
+                        button5.Size = new Size(132, 124);
+                        button2.Location = new Point(594, 169);
+                        button3.Location = new Point(594, 234);
+                        webView21.Location = new Point(3, 299);
+                        dataGridView2.Location = new Point(3, 299);
+                    }
+                    // Layout for the large band, sizes 15 to 20.25. Each size is compared exactly
+                    // against a fixed list, so a size that is in none of the three lists keeps its
+                    // fonts but leaves the window size and control positions as they were.
+                    if (button1.Font.Size == 15 || button1.Font.Size == 15.25 || button1.Font.Size == 16 || button1.Font.Size == 15.75 || button1.Font.Size == 17 || button1.Font.Size == 17.25 || button1.Font.Size == 18.25 || button1.Font.Size == 18 || button1.Font.Size == 18.75 || button1.Font.Size == 19 || button1.Font.Size == 20.25|| button1.Font.Size == 20)
+                    {
+                        if (checkBox4.Checked)
+                        {
+                            Size = new Size(929, 954);
+                        }
+                        else
+                        {
+                            Size = new Size(929, 476);
+                        }
+                        dataGridView1.Location = new Point(12, 48);
+                        label3.Location = new Point(12, 250);
+                        label3.Visible = false;
+                        label3.Text = "Key Notes: Hour = Hour of Request in Format DD-MM-HH:00:00,";
+                        label4.Location = new Point(139, 289);
+                        label4.Text = "Dedicated Name, Message, Requester.";
+                        label1.Location = new Point(589, 204);
+                        Console.Location = new Point(12, 204);
+                        MessageBox1.Location = new Point(22, 387);
+                        comboBox1.Location = new Point(594, 48);
+                        comboBox2.Location = new Point(594, 153);
+                        comboBox4.Location = new Point(651, 48);
+                        comboBox5.Location = new Point(594, 97);
+                        comboBox6.Location = new Point(673, 201);
+                        checkBox4.Location = new Point(12, 331);
+                        checkBox2.Location = new Point(342, 331);
+                        button2.Location = new Point(683, 302);
+                        button2.Size = new Size(150, 74);
+                        button3.Location = new Point(683, 367);
+                        button3.Size = new Size(150, 72);
+                        button5.Location = new Point(772, 292);
+                        button5.Size = new Size(146, 152);
+                        webView21.Location = new Point(12, 447);
+                        dataGridView2.Location = new Point(12, 447);
+                    }
+                    // Layout for the middle band, sizes 9.75 to 14.25. In every band the checked
+                    // state of checkBox4 picks the tall window, which leaves room for webView21
+                    // and dataGridView2 placed below the main controls.
+                    if (button1.Font.Size == 10 || button1.Font.Size == 11 || button1.Font.Size == 12 || button1.Font.Size == 13 || button1.Font.Size == 14 || button1.Font.Size == 9.75 || button1.Font.Size == 11.25 || button1.Font.Size == 12 || button1.Font.Size == 12.75 || button1.Font.Size == 14.25)
+                    {
+                        if (checkBox4.Checked)
+                        {
+                            Size = new Size(920, 852);
+                        }
+                        else
+                        {
+                            Size = new Size(920, 389);
+                        }
+                        dataGridView1.Location = new Point(13, 36);
+                        label3.Location = new Point(13, 189);
+                        label3.Visible = false;
+                        label3.Text = "Key Notes: Hour = Hour of Request in Format DD-MM-HH:00:00, Dedicated Name, Message, Requester.";
+                        Console.Location = new Point(13, 232);
+                        MessageBox1.Location = new Point(13, 271);
+                        comboBox1.Location = new Point(594, 36);
+                        comboBox2.Location = new Point(594, 114);
+                        comboBox4.Location = new Point(651, 36);
+                        comboBox5.Location = new Point(594, 75);
+                        comboBox6.Location = new Point(651, 153);
+                        label1.Location = new Point(600, 156);
+                        checkBox4.Location = new Point(43, 321);
+                        checkBox2.Location = new Point(311, 321);
+                        label4.Hide();
+                        button2.Location = new Point(595, 221);
+                        button3.Location = new Point(595, 286);
+                        button5.Location = new Point(760, 221);
+                        button5.Size = new Size(132, 124);
+                        webView21.Location = new Point(12, 348);
+                        dataGridView2.Location = new Point(12, 348);
+                    }
+                }
+            }
+            catch (Exception)
+            {
+                MessageBox.Show("Error With Fonts, Flushing Fonts back to default!", "Error Code 0005");
+                // The first log entry is written without a leading newline. Later entries are
+                // prefixed with one, so the log never ends in a newline.
+                var ex = Application.StartupPath + "ServerLog.log";
+                if (!File.Exists(Application.StartupPath + "ServerLog.log"))
+                {
+                    File.WriteAllText(ex, DateTime.Now.ToString() + " [ERROR] Requester: Font Issue. Flushing Back To Defaults.");
+                }
+                else
+                {
+                    File.AppendAllText(ex, Environment.NewLine + DateTime.Now.ToString() + " [ERROR] Requester: Font Issue. Flushing Back To Defaults.");
+                }
+                // The settings file is only rewritten when it holds a Font element. The stored
+                // font text is replaced with an empty Font element, so the next load takes the
+                // empty-font path above.
+                if (File.ReadAllText(Application.StartupPath + "\\Settings.xml").Contains("<Font>"))
+                { 
+                    string text = File.ReadAllText(MasterSettings.Setup.SettingsFile).Replace(MasterSettings.Globals.Font, "<Font></Font>");
+                    File.WriteAllText(Application.StartupPath + "\\Settings.xml", text);
+                }
+            }
+        }
+
+        private void notifyIcon2_MouseDoubleClick(object sender, MouseEventArgs e)
+        {
+            // Show alone would leave a minimized window minimized, so the state is also reset to
+            // Normal before the tray icon is hidden.
+            Show();
+            WindowState = FormWindowState.Normal;
+            notifyIcon2.Visible = false;
+        }
+        private void comboBox2_SelectedIndexChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void openConfigToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            // The settings file opens in Notepad as a separate process. Changes made there are not
+            // read back until code reloads the file.
+            Process.Start("notepad.exe",
+                          Application.StartupPath + "\\Settings.xml");
+        }
+        private void helpToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+        }
+
+        public void ReadLine(string text)
+        {
+            // Inside Select, text is the file line, while in Where it is the search string passed
+            // in. Line numbers are 1-based to match lineChanger.
+            var query = File.ReadLines(MasterSettings.Setup.FileName).Select((text, index) => new { text, lineNumber = index + 1 }).Where(x => x.text.Contains(text)).ToList();
+            // label2 ends up holding the last matching line number. When nothing matches, label2
+            // keeps its previous value.
+            foreach (var item in query)
+            {
+                label2.Text = item.lineNumber.ToString();
+            }
+        }
+        private void fontToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                FontDialog fd = new();
+                fd.ShowColor = false;
+                fd.ShowApply = false;
+                fd.ShowEffects= true;
+                fd.ShowHelp= false;
+                // The dialog limits sizes to 9 through 20, the range the three layout bands below
+                // cover.
+                fd.MaxSize = 20;
+                fd.MinSize = 9;
+                if (fd.ShowDialog() != DialogResult.Cancel)
+                {
+                    var converter = new FontConverter();
+                    var x = converter.ConvertToInvariantString(fd.Font);
+                    // ReadLine leaves the line number of the font entry in label2. If label2 does
+                    // not parse as a number, int.Parse throws and the catch restarts the
+                    // application.
+                    ReadLine(MasterSettings.Globals.FontSetup);
+                    int line = int.Parse(label2.Text);
+                    // The whole line is overwritten with a Font element holding the invariant
+                    // string, so the entry must sit on a line of its own. Round example: a 12 pt
+                    // Arial choice is stored in the form the converter reads back in
+                    // checkBox4_CheckedChanged.
+                    lineChanger("<Font>" + x + "</Font>", Application.StartupPath + "\\Settings.xml", line);
+                    menuStrip1.Font = fd.Font;
+                    dataGridView1.Font = fd.Font;
+                    label3.Font = fd.Font;
+                    Console.Font = fd.Font;
+                    MessageBox1.Font = fd.Font;
+                    comboBox1.Font = fd.Font;
+                    comboBox2.Font = fd.Font;
+                    comboBox3.Font = fd.Font;
+                    comboBox4.Font = fd.Font;
+                    comboBox5.Font = fd.Font;
+                    comboBox6.Font = fd.Font;
+                    checkBox4.Font = fd.Font;
+                    checkBox2.Font = fd.Font;
+                    button2.Font = fd.Font;
+                    button1.Font = fd.Font;
+                    button5.Font = fd.Font;
+                    button3.Font = fd.Font;
+                    label4.Font = fd.Font;
+                    label1.Font = fd.Font;
+                    // The same three bands as in checkBox4_CheckedChanged, applied straight from
+                    // the dialog font.
+                    if (fd.Font.Size == 9 || fd.Font.Size == 9.25)
+                    {
+                        if (checkBox4.Checked)
+                        {
+                            Size = new Size(917, 812);
+                        }
+                        else
+                        {
+                            Size = new Size(917, 335);
+                        }
+                        dataGridView1.Location = new Point(12, 32);
+                        label3.Location = new Point(13, 189);
+                        label3.Visible = false;
+                        label3.Text = "Key Notes: Hour = Hour of Request in Format DD-MM-HH:00:00, Dedicated Name, Message, Requester.";
+                        Console.Location = new Point(12, 218);
+                        MessageBox1.Location = new Point(13, 247);
+                        comboBox4.Location = new Point(651, 32);
+                        comboBox1.Location = new Point(594, 32);
+                        comboBox5.Location = new Point(594, 61);
+                        comboBox2.Location = new Point(594, 86);
+                        comboBox6.Location = new Point(651, 115);
+                        checkBox4.Location = new Point(594, 144);
+                        label1.Location = new Point(604, 118);
+                        checkBox2.Location = new Point(748, 144);
+                        label4.Hide();
+                        button5.Location = new Point(750, 169);
+                        button5.Size = new Size(132, 124);
+                        button2.Location = new Point(594, 169);
+                        button3.Location = new Point(594, 234);
+                        webView21.Location = new Point(3, 299);
+                    }
+                    if (fd.Font.Size == 10 || fd.Font.Size == 11 || fd.Font.Size == 12 || fd.Font.Size == 13 || fd.Font.Size == 14 || fd.Font.Size == 9.75 || fd.Font.Size == 11.25 || fd.Font.Size == 12 || fd.Font.Size == 12.75 || fd.Font.Size == 14.25)
+                    {
+                        if (checkBox4.Checked)
+                        {
+                            Size = new Size(920, 852);
+                        }
+                        else
+                        {
+                            Size = new Size(920, 389);
+                        }
+                        dataGridView1.Location = new Point(13, 36);
+                        label3.Location = new Point(13, 189);
+                        label3.Visible = false;
+                        label3.Text = "Key Notes: Hour = Hour of Request in Format DD-MM-HH:00:00, Dedicated Name, Message, Requester.";
+                        Console.Location = new Point(13, 232);
+                        MessageBox1.Location = new Point(13, 271);
+                        comboBox1.Location = new Point(594, 36);
+                        comboBox2.Location = new Point(594, 114);
+                        comboBox4.Location = new Point(651, 36);
+                        comboBox5.Location = new Point(594, 75);
+                        comboBox6.Location = new Point(651, 153);
+                        label1.Location = new Point(600, 156);
+                        checkBox4.Location = new Point(43, 321);
+                        checkBox2.Location = new Point(311, 321);
+                        label4.Hide();
+                        button2.Location = new Point(595, 221);
+                        button3.Location = new Point(595, 286);
+                        button5.Location = new Point(760, 221);
+                        button5.Size = new Size(132, 124);
+                        webView21.Location = new Point(12, 348);
+                    }
+                    if (fd.Font.Size == 15 || fd.Font.Size == 15.25 || fd.Font.Size == 16 || fd.Font.Size == 15.75 || fd.Font.Size == 17 || fd.Font.Size == 17.25 || fd.Font.Size == 18.25 || fd.Font.Size == 18 || fd.Font.Size == 18.75 || fd.Font.Size == 19 || fd.Font.Size == 20.25 || fd.Font.Size == 20)
+                    {
+                        if (checkBox4.Checked)
+                        {
+                            Size = new Size(929, 954);
+                        }
+                        else
+                        {
+                            Size = new Size(929, 476);
+                        }
+                        dataGridView1.Location = new Point(12, 48);
+                        label3.Location = new Point(12, 250);
+                        label3.Visible = false;
+                        label3.Text = "Key Notes: Hour = Hour of Request in Format DD-MM-HH:00:00,";
+                        label4.Location = new Point(139, 289);
+                        label4.Text = "Dedicated Name, Message, Requester.";
+                        label1.Location = new Point(589, 204);
+                        Console.Location = new Point(12, 204);
+                        MessageBox1.Location = new Point(22, 387);
+                        comboBox1.Location = new Point(594, 48);
+                        comboBox2.Location = new Point(594, 153);
+                        comboBox4.Location = new Point(651, 48);
+                        comboBox5.Location = new Point(594, 97);
+                        comboBox6.Location = new Point(673, 201);
+                        checkBox4.Location = new Point(12, 331);
+                        checkBox2.Location = new Point(342, 331);
+                        button2.Location = new Point(627, 285);
+                        button2.Size = new Size(150, 74);
+                        button3.Location = new Point(627, 375);
+                        button3.Size = new Size(150, 72);
+                        button5.Location = new Point(783, 285);
+                        button5.Size = new Size(146, 152);
+                        webView21.Location = new Point(12, 447);
+                    }
+                    // Only a warning is shown. The fonts above are already applied and the font
+                    // line is already written.
+                    if (fd.Font.Size >= 21)
+                    {
+                        MessageBox.Show("This Program Does NOT Support Higher than Font Size 20");
+                    }
+                }
+            }
+            catch
+            {
+                MessageBox.Show("Error Found", "Error Code 0012");
+                var ex = Application.StartupPath + "ServerLog.log";
+                if (!File.Exists(Application.StartupPath + "ServerLog.log"))
+                {
+                    File.WriteAllText(ex, DateTime.Now.ToString() + " [ERROR] Requester: Font Error.");
+                }
+                else
+                {
+                    File.AppendAllText(ex, Environment.NewLine + DateTime.Now.ToString() + " [ERROR] Requester: Font Error.");
+                }
+                // The font line may already be rewritten when an error occurs, so a restart
+                // reloads the window from the settings file as it now stands.
+                Application.Restart();
+            }
+        }
+        private static void lineChanger(string newText, string fileName, int line_to_edit)
+        {
+            try
+            {
+                // line_to_edit is 1-based. A value of 0 or past the last line throws
+                // IndexOutOfRangeException and goes to the catch, leaving the file untouched.
+                string[] arrLine = File.ReadAllLines(fileName);
+                arrLine[line_to_edit - 1] = newText;
+                File.WriteAllLines(fileName, arrLine);
+                // Clearing the font needs a restart, because the controls still carry the old font
+                // and layout.
+                if (newText == "<Font></Font>")
+                {
+                    Application.Restart();
+                }
+            }
+            catch
+            {
+                // Failures on this one file path are not logged; every other path gets a
+                // write-failure entry.
+                if (!fileName.Equals(@"C:\Program Files (x86)\SpacialAudio\SAMBC\SAMBC.core.xml"))
+                {
+                    var ex = Application.StartupPath + "ServerLog.log";
+                    if (!File.Exists(Application.StartupPath + "ServerLog.log"))
+                    {
+                        File.WriteAllText(ex, DateTime.Now.ToString() + " [ERROR] Requester: Write Permissions Failed.");
+                    }
+                    else
+                    {
+                        File.AppendAllText(ex, Environment.NewLine + DateTime.Now.ToString() + " [ERROR] Requester: Write Permissions Failed.");
+                    }
+                }
+            }
+        }
+
+        private void changeThemeToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Theme theme = new();
+            // ShowDialog is modal, so the main window is blocked until the theme dialog closes.
+            theme.ShowDialog();
+        }
+
+        private void howToUseToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Form4 made = new();
+            made.ShowDialog();
+        }
+
+        private void supportToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Support sup = new();
+            sup.ShowDialog();
+        }
+
+        private void alwaysOnTopToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (File.Exists(Application.StartupPath + "\\Settings.xml"))
+            {
+                // The OnTop flag is read from the ninth line (Skip(8)). First throws when the file
+                // has fewer than nine lines, and that happens before the try below.
+                var testStringLine = File.ReadLines(Application.StartupPath + "\\Settings.xml").Skip(8).Take(1).First().Replace("<OnTop>", "").Replace("</OnTop>", "");
+                try
+                {
+                    // A stored value of 1 means the window is on top now, so this branch turns it
+                    // off and writes 0. Any other value turns it on and writes 1.
+                    if (testStringLine == "1")
+                    {
+                        TopMost = false;
+                        alwaysOnTopToolStripMenuItem.Checked = false;
+                        string updatedLines = "";
+                        using (var reader = new StreamReader(Application.StartupPath + "\\Settings.xml"))
+                        {
+                            int index = 0;
+                            do
+                            {
+                                index++;
+                                string y = reader.ReadLine();
+                                // Empty lines are left out, so every toggle also strips blank
+                                // lines from the settings file.
+                                if (y != "")
+                                {
+                                    // Only the exact text <OnTop>1</OnTop> is swapped. A line
+                                    // written with spacing or in another form stays as it is.
+                                    y = y.Replace("<OnTop>1</OnTop>", "<OnTop>0</OnTop>");
+
+                                    // Each kept line gets a newline, so the rewritten file always
+                                    // ends in one.
+                                    updatedLines = updatedLines + y + Environment.NewLine;
+                                }
+                            }
+                            while (!reader.EndOfStream);
+
+                        }
+                        // The reader is disposed before this write, so the file is no longer open
+                        // for reading when it is overwritten.
+                        File.WriteAllText(Application.StartupPath + "\\Settings.xml", updatedLines);
+                    }
+                    else
+                    {
+                        TopMost = true;
+                        alwaysOnTopToolStripMenuItem.Checked = true;
+                        string updatedLines = "";
+                        using (var reader = new StreamReader(Application.StartupPath + "\\Settings.xml"))
+                        {
+                            int index = 0;
+                            do
+                            {
+                                index++;
+                                string y = reader.ReadLine();
+                                if (y != "")
+                                {
+                                    y = y.Replace("<OnTop>0</OnTop>", "<OnTop>1</OnTop>");
+
+                                    updatedLines = updatedLines + y + Environment.NewLine;
+                                }
+                            }
+                            while (!reader.EndOfStream);
+
+                        }
+                        File.WriteAllText(Application.StartupPath + "\\Settings.xml", updatedLines);
+                    }
+                }
+                catch (Exception)
+                {
+                    // Any failure while toggling restarts the application. TopMost and the menu
+                    // check mark may already have changed before the file write.
+                    MessageBox.Show("Error Detected; Restarting Application...", "Error Code 0006");
+                    var ex = Application.StartupPath + "ServerLog.log";
+                    if (!File.Exists(Application.StartupPath + "ServerLog.log"))
+                    {
+                        File.WriteAllText(ex, DateTime.Now.ToString() + " [WARN] Requester: Error Detected Just Restarting.");
+                    }
+                    else
+                    {
+                        File.AppendAllText(ex, Environment.NewLine + DateTime.Now.ToString() + " [WARN] Requester: Error Detected Just Restarting.");
+                    }
+                    Application.Restart();
+                }
+            }
+        }
+    }
+}
