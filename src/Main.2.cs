@@ -184,10 +184,17 @@ namespace DJ_Required_Setup
                 // empty-font path above.
                 if (File.ReadAllText(Application.StartupPath + "\\Settings.xml").Contains("<Font>"))
                 { 
-                    string text = File.ReadAllText(MasterSettings.Setup.SettingsFile).Replace(MasterSettings.Globals.Font, "<Font></Font>");
+                    string text = File.ReadAllText(MasterSettings.Setup.FileName).Replace("<Font>" + MasterSettings.Globals.Font + "</Font>", "<Font></Font>");
                     File.WriteAllText(Application.StartupPath + "\\Settings.xml", text);
                 }
             }
+        }
+
+        private const string RunKey = @"Software\Microsoft\Windows\CurrentVersion\Run";
+
+        private void notifyIcon1_MouseDoubleClick(object sender, MouseEventArgs e)
+        {
+            notifyIcon2_MouseDoubleClick(sender, e);
         }
 
         private void notifyIcon2_MouseDoubleClick(object sender, MouseEventArgs e)
@@ -211,6 +218,79 @@ namespace DJ_Required_Setup
         }
         private void helpToolStripMenuItem_Click(object sender, EventArgs e)
         {
+        }
+
+        private void saveDJResponsesToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            // OldResponse sits on the twelfth line, where button3_Click reads it.
+            var stored = File.ReadLines(MasterSettings.Setup.FileName).Skip(11).First() == "<OldResponse>1</OldResponse>";
+            saveDJResponsesToolStripMenuItem.Checked = !stored;
+            lineChanger(stored ? "<OldResponse>0</OldResponse>" : "<OldResponse>1</OldResponse>", MasterSettings.Setup.FileName, 12);
+        }
+
+        private void startOnSystemBootToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            using var key = Registry.CurrentUser.CreateSubKey(RunKey);
+            if (key.GetValue(Application.ProductName) == null)
+            {
+                key.SetValue(Application.ProductName, Application.ExecutablePath);
+            }
+            else
+            {
+                key.DeleteValue(Application.ProductName);
+            }
+            startOnSystemBootToolStripMenuItem.Checked = key.GetValue(Application.ProductName) != null;
+        }
+
+        private void timer2_Tick(object sender, EventArgs e)
+        {
+            // EST is UTC-5; Windows time-zone ids are not known everywhere.
+            timeInESTToolStripMenuItem.Text = DateTime.UtcNow.AddHours(-5).ToString("HH:mm:ss") + " EST";
+        }
+
+        // The site's pages open in the program's own browser pane, in the tall window.
+        private void ShowPage(string page)
+        {
+            webView21.Source = new Uri(MasterSettings.Globals.WebSite + page);
+            checkBox4.Checked = true;
+        }
+
+        private void openWebsiteToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ShowPage("");
+        }
+
+        private void donateToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ShowPage("donate");
+        }
+
+        private void changeLogToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ShowPage("changelog");
+        }
+
+        private void pDSToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ShowPage("pds");
+        }
+
+        private void adminPanelToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ShowPage("admin");
+        }
+
+        private void systemInformationToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            MessageBox.Show("Operating System: " + Environment.OSVersion + Environment.NewLine +
+                            "Machine Name: " + Environment.MachineName + Environment.NewLine +
+                            "Processors: " + Environment.ProcessorCount + Environment.NewLine +
+                            "64-Bit: " + Environment.Is64BitOperatingSystem, "System Information");
+        }
+
+        private void aboutToolStripMenuItem1_Click(object sender, EventArgs e)
+        {
+            MessageBox.Show("DJ Requester" + Environment.NewLine + "Version " + Application.ProductVersion, "About");
         }
 
         public void ReadLine(string text)

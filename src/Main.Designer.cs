@@ -391,6 +391,7 @@ namespace DJ_Required_Setup
             // 
             comboBox2.AllowDrop = true;
             comboBox2.AutoCompleteCustomSource.AddRange(new string[] { "Played", "Ignored", "Rejected", "Pending" });
+            comboBox2.Items.AddRange(new object[] { "Played", "Ignored", "Rejected", "Pending" });
             comboBox2.DropDownStyle = ComboBoxStyle.DropDownList;
             comboBox2.Location = new System.Drawing.Point(594, 86);
             comboBox2.Name = "comboBox2";
@@ -738,6 +739,8 @@ namespace DJ_Required_Setup
             StartPosition = FormStartPosition.CenterScreen;
             Text = "DJ Requester";
             Load += Form1_Load;
+            Resize += Form1_Resize;
+            FormClosing += Main_FormClosing;
             ((System.ComponentModel.ISupportInitialize)dataGridView1).EndInit();
             menuStrip1.ResumeLayout(false);
             menuStrip1.PerformLayout();
@@ -750,5 +753,74 @@ namespace DJ_Required_Setup
 
         #endregion
 
+        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button button2;
+        private System.Windows.Forms.CheckBox checkBox2;
+        private System.Windows.Forms.NotifyIcon notifyIcon1;
+        private System.Windows.Forms.TextBox Console;
+        private System.Windows.Forms.Timer timer1;
+        private System.Windows.Forms.DataGridView dataGridView1;
+        private System.Windows.Forms.MenuStrip menuStrip1;
+        private System.Windows.Forms.ToolStripMenuItem fileToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem setupSamBroadcasterToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem startOnSystemBootToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem saveDJResponsesToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem alwaysOnTopToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem changeThemeToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem openConfigToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem donateToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem fontToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem exitToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem checkForUpdatesToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem helpToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem howToUseToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem supportToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem alertOnNewRequestsToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem systemInformationToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem openWebsiteToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem changeLogToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem aboutToolStripMenuItem1;
+        private System.Windows.Forms.ToolStripMenuItem pDSToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem adminToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem adminPanelToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem showAllRequestsToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem refreshAutoDJToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem timeInESTToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem nameHereToolStripMenuItem;
+        private System.Windows.Forms.Button button3;
+        private System.Windows.Forms.TextBox MessageBox1;
+        private System.Windows.Forms.ComboBox comboBox1;
+        private System.Windows.Forms.ComboBox comboBox2;
+        private System.Windows.Forms.ComboBox comboBox3;
+        private System.Windows.Forms.ComboBox comboBox4;
+        private System.Windows.Forms.ComboBox comboBox5;
+        private System.Windows.Forms.CheckBox checkBox4;
+        private Microsoft.Web.WebView2.WinForms.WebView2 webView21;
+        private System.Windows.Forms.NotifyIcon notifyIcon2;
+        private System.Windows.Forms.ComboBox comboBox6;
+        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.Label label4;
+        private System.Windows.Forms.ComboBox comboBox7;
+        private System.Windows.Forms.Label label5;
+        private System.Windows.Forms.Label label7;
+        private System.Windows.Forms.Label label8;
+        private System.Windows.Forms.Label label9;
+        private System.Windows.Forms.Label label10;
+        private System.Windows.Forms.Label label11;
+        private System.Windows.Forms.Button button5;
+        private System.Windows.Forms.Button button6;
+        private Microsoft.Web.WebView2.WinForms.WebView2 Reset;
+        private System.Windows.Forms.Label label13;
+        private System.Windows.Forms.Label label12;
+        private System.Windows.Forms.Label label14;
+        private System.Windows.Forms.Label label15;
+        private System.Windows.Forms.Timer timer2;
+        private System.Windows.Forms.NotifyIcon notifyIcon3;
+        private System.Windows.Forms.NotifyIcon notifyIcon4;
+        private System.Windows.Forms.NotifyIcon notifyIcon5;
+        private System.Windows.Forms.DataGridView dataGridView2;
+        private System.Windows.Forms.Label label16;
     }
 }

@@ -1,4 +1,4 @@
-using DJ_Required_Setup.MasterSettings;
+using static DJ_Required_Setup.MasterSettings;
 using MySqlConnector;
 using System;
 using System.Collections;
@@ -17,6 +17,71 @@ namespace DJ_Required_Setup
 {
     public partial class Main : Form
     {
+        private System.Timers.Timer timer;
+        private int count;
+
+        public Main()
+        {
+            InitializeComponent();
+        }
+
+        private void Form1_Load(object sender, EventArgs e)
+        {
+            TopMost = alwaysOnTopToolStripMenuItem.Checked = MasterSettings.Globals.OnTop == "1";
+            saveDJResponsesToolStripMenuItem.Checked = MasterSettings.Globals.OldResponse == "1";
+            startOnSystemBootToolStripMenuItem.Checked = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(RunKey)?.GetValue(Application.ProductName) != null;
+            DJ_Required_Setup.Theme.Apply(this, MasterSettings.Globals.Theme);
+            webView21.Source = new Uri(MasterSettings.Globals.PrePlayed);
+            checkBox4_CheckedChanged(sender, e);
+            timer2.Start();
+
+            Loopy(1);
+            timer1_Tick(sender, e);
+        }
+
+        private void button2_Click(object sender, EventArgs e)
+        {
+            timer1_Tick(sender, e);
+        }
+
+        private void showAllRequestsToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            adminToolStripMenuItem.Checked = showAllRequestsToolStripMenuItem.Checked = !showAllRequestsToolStripMenuItem.Checked;
+            button2.PerformClick();
+        }
+
+        private void alertOnNewRequestsToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            alertOnNewRequestsToolStripMenuItem.Checked = !alertOnNewRequestsToolStripMenuItem.Checked;
+        }
+
+        // The Resetter: a DJ who is no longer Allowed gets the encoder stopped, as on exit.
+        private void button6_Click(object sender, EventArgs e)
+        {
+            string path = Application.StartupPath + "ServerLog.log";
+            if (!File.Exists(path))
+            {
+                File.WriteAllText(path, DateTime.Now.ToString() + " [ALERT] Requester: DJ Not Allowed! Turning Off Encoder....");
+            }
+            else
+            {
+                File.AppendAllText(path, Environment.NewLine + DateTime.Now.ToString() + " [ALERT] Requester: DJ Not Allowed! Turning Off Encoder....");
+            }
+            Reset.Source = new Uri("http://127.0.0.1:1221/event/Stop");
+        }
+
+        private void button1_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void button5_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void refreshAutoDJToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+        }
+
         private void Loopy(int times)
         {
             Console.Visible = false;
@@ -589,6 +654,8 @@ namespace DJ_Required_Setup
 
         private void Main_FormClosing(object sender, FormClosingEventArgs e)
         {
+            // Application.Exit below raises FormClosing again under Mono; the handler runs once.
+            FormClosing -= Main_FormClosing;
             this.Hide();
 
             if (File.Exists(Application.StartupPath + "ServerLog.log"))
@@ -681,9 +748,9 @@ namespace DJ_Required_Setup
             requestMessage.RequestUri = new Uri("https://downloads.example/djrequester/update.php");
             requestMessage.Method = HttpMethod.Get;
 
-            HttpResponseMessage response = httpClient.Send(requestMessage);
+            HttpResponseMessage response = httpClient.SendAsync(requestMessage).Result;
 
-            using StreamReader sr = new StreamReader(response.Content.ReadAsStream(), Encoding.UTF8);
+            using StreamReader sr = new StreamReader(response.Content.ReadAsStreamAsync().Result, Encoding.UTF8);
 
             string output = sr.ReadToEnd();
 

@@ -1,0 +1,10 @@
+namespace DJ_Required_Setup
+{
+    public partial class Form4 : Form
+    {
+        public Form4()
+        {
+            InitializeComponent();
+        }
+    }
+}
