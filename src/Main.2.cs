@@ -200,9 +200,12 @@ namespace DJ_Required_Setup
         private void notifyIcon2_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             // Show alone would leave a minimized window minimized, so the state is also reset to
-            // Normal before the tray icon is hidden.
+            // Normal before the tray icon is hidden. Under Mono, Show raises Resize while the
+            // window is still minimized, and Form1_Resize would hide it again.
+            Resize -= Form1_Resize;
             Show();
             WindowState = FormWindowState.Normal;
+            Resize += Form1_Resize;
             notifyIcon2.Visible = false;
         }
         private void comboBox2_SelectedIndexChanged(object sender, EventArgs e)
@@ -212,9 +215,10 @@ namespace DJ_Required_Setup
         private void openConfigToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // The settings file opens in Notepad as a separate process. Changes made there are not
-            // read back until code reloads the file.
+            // read back until code reloads the file. The path is quoted so that it reaches Notepad
+            // whole: Mono splits the arguments as a shell does, where a bare backslash escapes.
             Process.Start("notepad.exe",
-                          Application.StartupPath + "\\Settings.xml");
+                          "\"" + Application.StartupPath + "\\Settings.xml\"");
         }
         private void helpToolStripMenuItem_Click(object sender, EventArgs e)
         {

@@ -7,12 +7,12 @@ run=/tmp/djrequester
 export MONO_IOMAP=all PATH="$root/stubs:$PATH" DJ_DOWNLOADS=$run/site/djrequester
 mkdir -p $run $DJ_DOWNLOADS
 
-for tool in mono mcs xvfb-run xauth mariadbd openssl python3 cert-sync; do
+for tool in mono mcs xvfb-run xauth openbox mariadbd openssl python3 cert-sync; do
     command -v $tool >/dev/null || missing=$tool
 done
 if [ -n "$missing" ]; then
     apt-get update -qq
-    DEBIAN_FRONTEND=noninteractive apt-get install -y -qq mono-devel xvfb xauth mariadb-server ca-certificates-mono openssl python3 >/dev/null
+    DEBIAN_FRONTEND=noninteractive apt-get install -y -qq mono-devel xvfb xauth openbox mariadb-server ca-certificates-mono openssl python3 >/dev/null
 fi
 grep -q 'db.example downloads.example' /etc/hosts || echo '127.0.0.1 db.example downloads.example' >> /etc/hosts
 

@@ -6,4 +6,4 @@ cd "$root/src/bin/Release/net48"
 if [ -n "$DISPLAY" ]; then
     exec mono DJ_Required_Setup.exe
 fi
-exec xvfb-run -a -s "-screen 0 1280x1024x24" mono DJ_Required_Setup.exe
+exec xvfb-run -a -s "-screen 0 1280x1024x24" sh -c 'openbox & exec mono DJ_Required_Setup.exe'
