@@ -1,3 +1,4 @@
+using System.Collections.Concurrent;
 using System.Data;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
@@ -60,10 +61,29 @@ namespace DJ_Required_Setup.Tests
 
         public string NewLog() => File.ReadAllText(LogFile).Substring((int)logLength);
 
+        // One UI thread for every test, as in the program: Mono posts the continuations of
+        // awaited calls to the thread that first made a window.
+        private static readonly BlockingCollection<Action> Work = new();
+
+        static Harness()
+        {
+            var thread = new Thread(() =>
+            {
+                foreach (var action in Work.GetConsumingEnumerable())
+                {
+                    action();
+                }
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.IsBackground = true;
+            thread.Start();
+        }
+
         public void Run(Action<Main> test)
         {
             ExceptionDispatchInfo failure = null;
-            var thread = new Thread(() =>
+            using var done = new ManualResetEventSlim();
+            Work.Add(() =>
             {
                 using var closer = new System.Windows.Forms.Timer { Interval = 100 };
                 closer.Tick += (sender, e) => CloseDialogs();
@@ -88,11 +108,11 @@ namespace DJ_Required_Setup.Tests
                         ((NotifyIcon)icon.GetValue(main)).Dispose();
                     }
                     main.Dispose();
+                    Application.DoEvents();
+                    done.Set();
                 }
             });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            thread.Join();
+            done.Wait();
             failure?.Throw();
         }
 
