@@ -5,8 +5,6 @@ using System.Runtime.ExceptionServices;
 using System.Text.RegularExpressions;
 using MySqlConnector;
 
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace DJ_Required_Setup.Tests
 {
     // Runs the program's main window on an STA thread of its own, against the database that
@@ -16,7 +14,7 @@ namespace DJ_Required_Setup.Tests
     {
         public static readonly string SettingsFile = Path.Combine(Application.StartupPath, "Settings.xml");
         public static readonly string LogFile = Application.StartupPath + "ServerLog.log";
-        private static readonly string Shipped = File.ReadAllText(SettingsFile);
+        private static readonly string Shipped = File.ReadAllText(InRepository("src/Settings.xml"));
 
         private readonly long logLength;
         private readonly List<Form> handled = new();
@@ -58,6 +56,8 @@ namespace DJ_Required_Setup.Tests
             File.WriteAllText(SettingsFile, text);
             Restart();
         }
+
+        public static string InRepository(string path) => Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../..", path));
 
         public string NewLog() => File.ReadAllText(LogFile).Substring((int)logLength);
 

@@ -221,7 +221,7 @@ namespace DJ_Required_Setup.Tests
         {
             using var harness = new Harness();
             var folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "notepad-" + Guid.NewGuid())).FullName;
-            var stub = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/notepad.exe"));
+            var stub = Harness.InRepository("stubs/notepad.exe");
             var output = Path.Combine(folder, "shown.txt");
             File.WriteAllText(Path.Combine(folder, "notepad.exe"), $"#!/bin/sh\nexec '{stub}' \"$@\" > '{output}'\n");
             Process.Start("chmod", $"+x {folder}/notepad.exe").WaitForExit();
