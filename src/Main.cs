@@ -30,7 +30,7 @@ namespace DJ_Required_Setup
             TopMost = alwaysOnTopToolStripMenuItem.Checked = MasterSettings.Globals.OnTop == "1";
             saveDJResponsesToolStripMenuItem.Checked = MasterSettings.Globals.OldResponse == "1";
             startOnSystemBootToolStripMenuItem.Checked = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(RunKey)?.GetValue(Application.ProductName) != null;
-            DJ_Required_Setup.Theme.Apply(this, MasterSettings.Globals.Theme);
+            Theme.Apply(this, MasterSettings.Globals.Theme);
             webView21.Source = new Uri(MasterSettings.Globals.PrePlayed);
             checkBox4_CheckedChanged(sender, e);
             timer2.Start();
