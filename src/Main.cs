@@ -702,7 +702,7 @@ namespace DJ_Required_Setup
             }
         }
 
-        private async Task SaveFile(string fileUrl, string pathToSave)
+        internal static async Task SaveFile(string fileUrl, string pathToSave)
         {
             var client = new HttpClient();
             var response = await client.GetAsync(fileUrl);

@@ -1,5 +1,4 @@
 using System.Diagnostics;
-using System.Net.Http;
 
 namespace DJ_Required_Setup
 {
@@ -17,10 +16,7 @@ namespace DJ_Required_Setup
             button1.Enabled = false;
             label1.Text = "Downloading The Update...";
             string path = Path.Combine(Application.StartupPath, "setup.exe");
-            using (var client = new HttpClient())
-            {
-                File.WriteAllBytes(path, await client.GetByteArrayAsync("https://downloads.example/djrequester/setup.exe"));
-            }
+            await Main.SaveFile("https://downloads.example/djrequester/setup.exe", path);
             Process.Start(path);
             Application.Exit();
         }
