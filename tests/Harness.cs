@@ -7,7 +7,7 @@ using MySqlConnector;
 
 namespace DJ_Required_Setup.Tests
 {
-    // Runs the program's main window on an STA thread of its own, against the database that
+    // Runs the program's main window on the tests' one STA thread, against the database that
     // tools/test.sh starts and the shipped Settings.xml; closes and records the message boxes and
     // dialogs it opens, and puts Settings.xml and the tables back afterwards.
     public sealed class Harness : IDisposable
@@ -175,7 +175,7 @@ namespace DJ_Required_Setup.Tests
 
         private static MySqlConnection Open()
         {
-            var connection = new MySqlConnection("server=db.example;port=3307;user=tests;password=tests;database=samrequest;AllowUserVariables=true");
+            var connection = new MySqlConnection("server=db.example;port=3307;user=tests;password=tests;database=samrequest");
             connection.Open();
             return connection;
         }
