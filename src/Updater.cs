@@ -18,6 +18,7 @@ namespace DJ_Required_Setup
             string path = Path.Combine(Application.StartupPath, "setup.exe");
             await Main.SaveFile("https://downloads.example/djrequester/setup.exe", path);
             Process.Start(path);
+            Close();
             Application.Exit();
         }
     }

@@ -44,8 +44,12 @@ namespace DJ_Required_Setup.Tests
                 harness.Run(main =>
                 {
                     Publish("99.0.0");
-                    main.MainMenuStrip.Items["checkForUpdatesToolStripMenuItem"].PerformClick();
-                    Harness.Until(() => main.IsDisposed);
+                    // As in Program.Main: the check runs in the window's Application.Run, which must return.
+                    using var stuck = new System.Windows.Forms.Timer { Interval = 30000 };
+                    stuck.Tick += (sender, e) => Assert.Fail("Application.Run did not return");
+                    stuck.Start();
+                    main.BeginInvoke(() => main.MainMenuStrip.Items["checkForUpdatesToolStripMenuItem"].PerformClick());
+                    Application.Run(main);
                 });
                 Harness.Until(() => File.Exists(ran));
                 Assert.Equal(File.ReadAllBytes(Path.Combine(Site, "setup.exe")), File.ReadAllBytes(installer));
