@@ -627,9 +627,9 @@ namespace DJ_Required_Setup
                     }
                     MessageBox.Show("Submitted The Update", "DJ Requester");
 
-                    comboBox1.Items.Clear();
-                    comboBox4.Items.Clear();
-                    comboBox5.Items.Clear();
+                    comboBox1.DataSource = null;
+                    comboBox4.DataSource = null;
+                    comboBox5.DataSource = null;
 
                     button2.PerformClick();
 
