@@ -649,6 +649,7 @@ namespace DJ_Required_Setup
             }
             catch (Exception)
             {
+                MessageBox.Show("Error: Update Not Submitted! Please Check Again!", "DJ Requester");
             }
         }
 
