@@ -681,6 +681,8 @@ namespace DJ_Required_Setup
 
         private void exitToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            // Application.Exit below raises FormClosing, whose handler would log and stop again.
+            FormClosing -= Main_FormClosing;
             this.Hide();
 
             if (File.Exists(Application.StartupPath + "ServerLog.log"))
