@@ -763,11 +763,8 @@ namespace DJ_Required_Setup
             }
             else
             {
-                string Your_version = Application.ProductVersion.Replace(".", String.Empty);
-                string Currentversion = output.Replace(".", String.Empty);
-
-                int your_version = Int32.Parse(Your_version);
-                int Current_version = Int32.Parse(Currentversion);
+                Version your_version = Version.Parse(Application.ProductVersion);
+                Version Current_version = Version.Parse(output);
 
                 if (your_version > Current_version)
                 {
