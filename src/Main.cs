@@ -707,8 +707,8 @@ namespace DJ_Required_Setup
 
         internal static async Task SaveFile(string fileUrl, string pathToSave)
         {
-            var client = new HttpClient();
-            var response = await client.GetAsync(fileUrl);
+            using var client = new HttpClient();
+            using var response = await client.GetAsync(fileUrl);
             using var s = await response.Content.ReadAsStreamAsync();
             using var fs = File.Create(pathToSave);
             s.CopyTo(fs);
