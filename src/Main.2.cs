@@ -338,6 +338,7 @@ namespace DJ_Required_Setup
                     lineChanger("<Font>" + x + "</Font>", Application.StartupPath + "\\Settings.xml", line);
                     menuStrip1.Font = fd.Font;
                     dataGridView1.Font = fd.Font;
+                    dataGridView2.Font = fd.Font;
                     label3.Font = fd.Font;
                     Console.Font = fd.Font;
                     MessageBox1.Font = fd.Font;
@@ -387,6 +388,7 @@ namespace DJ_Required_Setup
                         button2.Location = new Point(594, 169);
                         button3.Location = new Point(594, 234);
                         webView21.Location = new Point(3, 299);
+                        dataGridView2.Location = new Point(3, 299);
                     }
                     if (fd.Font.Size == 10 || fd.Font.Size == 11 || fd.Font.Size == 12 || fd.Font.Size == 13 || fd.Font.Size == 14 || fd.Font.Size == 9.75 || fd.Font.Size == 11.25 || fd.Font.Size == 12 || fd.Font.Size == 12.75 || fd.Font.Size == 14.25)
                     {
@@ -418,6 +420,7 @@ namespace DJ_Required_Setup
                         button5.Location = new Point(760, 221);
                         button5.Size = new Size(132, 124);
                         webView21.Location = new Point(12, 348);
+                        dataGridView2.Location = new Point(12, 348);
                     }
                     if (fd.Font.Size == 15 || fd.Font.Size == 15.25 || fd.Font.Size == 16 || fd.Font.Size == 15.75 || fd.Font.Size == 17 || fd.Font.Size == 17.25 || fd.Font.Size == 18.25 || fd.Font.Size == 18 || fd.Font.Size == 18.75 || fd.Font.Size == 19 || fd.Font.Size == 20.25 || fd.Font.Size == 20)
                     {
@@ -452,6 +455,7 @@ namespace DJ_Required_Setup
                         button5.Location = new Point(783, 285);
                         button5.Size = new Size(146, 152);
                         webView21.Location = new Point(12, 447);
+                        dataGridView2.Location = new Point(12, 447);
                     }
                     // Only a warning is shown. The fonts above are already applied and the font
                     // line is already written.
