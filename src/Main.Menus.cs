@@ -170,14 +170,14 @@ namespace DJ_Required_Setup
                 MessageBox.Show("Error With Fonts, Flushing Fonts back to default!", "Error Code 0005");
                 // The first log entry is written without a leading newline. Later entries are
                 // prefixed with one, so the log never ends in a newline.
-                var ex = Application.StartupPath + "ServerLog.log";
+                var path = Application.StartupPath + "ServerLog.log";
                 if (!File.Exists(Application.StartupPath + "ServerLog.log"))
                 {
-                    File.WriteAllText(ex, DateTime.Now.ToString() + " [ERROR] Requester: Font Issue. Flushing Back To Defaults.");
+                    File.WriteAllText(path, DateTime.Now.ToString() + " [ERROR] Requester: Font Issue. Flushing Back To Defaults.");
                 }
                 else
                 {
-                    File.AppendAllText(ex, Environment.NewLine + DateTime.Now.ToString() + " [ERROR] Requester: Font Issue. Flushing Back To Defaults.");
+                    File.AppendAllText(path, Environment.NewLine + DateTime.Now.ToString() + " [ERROR] Requester: Font Issue. Flushing Back To Defaults.");
                 }
                 // The settings file is only rewritten when it holds a Font element. The stored
                 // font text is replaced with an empty Font element, so the next load takes the
@@ -297,11 +297,10 @@ namespace DJ_Required_Setup
             MessageBox.Show("DJ Requester" + Environment.NewLine + "Version " + Application.ProductVersion, "About");
         }
 
-        public void ReadLine(string text)
+        public void FindLine(string text)
         {
-            // Inside Select, text is the file line, while in Where it is the search string passed
-            // in. Line numbers are 1-based to match lineChanger.
-            var query = File.ReadLines(MasterSettings.Setup.FileName).Select((text, index) => new { text, lineNumber = index + 1 }).Where(x => x.text.Contains(text)).ToList();
+            // Line numbers are 1-based to match lineChanger.
+            var query = File.ReadLines(MasterSettings.Setup.FileName).Select((line, index) => new { line, lineNumber = index + 1 }).Where(x => x.line.Contains(text)).ToList();
             // label2 ends up holding the last matching line number. When nothing matches, label2
             // keeps its previous value.
             foreach (var item in query)
@@ -326,10 +325,10 @@ namespace DJ_Required_Setup
                 {
                     var converter = new FontConverter();
                     var x = converter.ConvertToInvariantString(fd.Font);
-                    // ReadLine leaves the line number of the font entry in label2. If label2 does
+                    // FindLine leaves the line number of the font entry in label2. If label2 does
                     // not parse as a number, int.Parse throws and the catch restarts the
                     // application.
-                    ReadLine(MasterSettings.Globals.FontSetup);
+                    FindLine(MasterSettings.Globals.FontSetup);
                     int line = int.Parse(label2.Text);
                     // The whole line is overwritten with a Font element holding the invariant
                     // string, so the entry must sit on a line of its own. Round example: a 12 pt
@@ -468,14 +467,14 @@ namespace DJ_Required_Setup
             catch
             {
                 MessageBox.Show("Error Found", "Error Code 0012");
-                var ex = Application.StartupPath + "ServerLog.log";
+                var path = Application.StartupPath + "ServerLog.log";
                 if (!File.Exists(Application.StartupPath + "ServerLog.log"))
                 {
-                    File.WriteAllText(ex, DateTime.Now.ToString() + " [ERROR] Requester: Font Error.");
+                    File.WriteAllText(path, DateTime.Now.ToString() + " [ERROR] Requester: Font Error.");
                 }
                 else
                 {
-                    File.AppendAllText(ex, Environment.NewLine + DateTime.Now.ToString() + " [ERROR] Requester: Font Error.");
+                    File.AppendAllText(path, Environment.NewLine + DateTime.Now.ToString() + " [ERROR] Requester: Font Error.");
                 }
                 // The font line may already be rewritten when an error occurs, so a restart
                 // reloads the window from the settings file as it now stands.
@@ -504,14 +503,14 @@ namespace DJ_Required_Setup
                 // write-failure entry.
                 if (!fileName.Equals(@"C:\Program Files (x86)\SpacialAudio\SAMBC\SAMBC.core.xml"))
                 {
-                    var ex = Application.StartupPath + "ServerLog.log";
+                    var path = Application.StartupPath + "ServerLog.log";
                     if (!File.Exists(Application.StartupPath + "ServerLog.log"))
                     {
-                        File.WriteAllText(ex, DateTime.Now.ToString() + " [ERROR] Requester: Write Permissions Failed.");
+                        File.WriteAllText(path, DateTime.Now.ToString() + " [ERROR] Requester: Write Permissions Failed.");
                     }
                     else
                     {
-                        File.AppendAllText(ex, Environment.NewLine + DateTime.Now.ToString() + " [ERROR] Requester: Write Permissions Failed.");
+                        File.AppendAllText(path, Environment.NewLine + DateTime.Now.ToString() + " [ERROR] Requester: Write Permissions Failed.");
                     }
                 }
             }
@@ -526,8 +525,8 @@ namespace DJ_Required_Setup
 
         private void howToUseToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Form4 made = new();
-            made.ShowDialog();
+            Form4 howToUse = new();
+            howToUse.ShowDialog();
         }
 
         private void supportToolStripMenuItem_Click(object sender, EventArgs e)
@@ -542,34 +541,32 @@ namespace DJ_Required_Setup
             {
                 // The OnTop flag is read from the ninth line (Skip(8)). First throws when the file
                 // has fewer than nine lines, and that happens before the try below.
-                var testStringLine = File.ReadLines(Application.StartupPath + "\\Settings.xml").Skip(8).Take(1).First().Replace("<OnTop>", "").Replace("</OnTop>", "");
+                var onTop = File.ReadLines(Application.StartupPath + "\\Settings.xml").Skip(8).Take(1).First().Replace("<OnTop>", "").Replace("</OnTop>", "");
                 try
                 {
                     // A stored value of 1 means the window is on top now, so this branch turns it
                     // off and writes 0. Any other value turns it on and writes 1.
-                    if (testStringLine == "1")
+                    if (onTop == "1")
                     {
                         TopMost = false;
                         alwaysOnTopToolStripMenuItem.Checked = false;
                         string updatedLines = "";
                         using (var reader = new StreamReader(Application.StartupPath + "\\Settings.xml"))
                         {
-                            int index = 0;
                             do
                             {
-                                index++;
-                                string y = reader.ReadLine();
+                                string line = reader.ReadLine();
                                 // Empty lines are left out, so every toggle also strips blank
                                 // lines from the settings file.
-                                if (y != "")
+                                if (line != "")
                                 {
                                     // Only the exact text <OnTop>1</OnTop> is swapped. A line
                                     // written with spacing or in another form stays as it is.
-                                    y = y.Replace("<OnTop>1</OnTop>", "<OnTop>0</OnTop>");
+                                    line = line.Replace("<OnTop>1</OnTop>", "<OnTop>0</OnTop>");
 
                                     // Each kept line gets a newline, so the rewritten file always
                                     // ends in one.
-                                    updatedLines = updatedLines + y + Environment.NewLine;
+                                    updatedLines = updatedLines + line + Environment.NewLine;
                                 }
                             }
                             while (!reader.EndOfStream);
@@ -586,16 +583,14 @@ namespace DJ_Required_Setup
                         string updatedLines = "";
                         using (var reader = new StreamReader(Application.StartupPath + "\\Settings.xml"))
                         {
-                            int index = 0;
                             do
                             {
-                                index++;
-                                string y = reader.ReadLine();
-                                if (y != "")
+                                string line = reader.ReadLine();
+                                if (line != "")
                                 {
-                                    y = y.Replace("<OnTop>0</OnTop>", "<OnTop>1</OnTop>");
+                                    line = line.Replace("<OnTop>0</OnTop>", "<OnTop>1</OnTop>");
 
-                                    updatedLines = updatedLines + y + Environment.NewLine;
+                                    updatedLines = updatedLines + line + Environment.NewLine;
                                 }
                             }
                             while (!reader.EndOfStream);
@@ -609,14 +604,14 @@ namespace DJ_Required_Setup
                     // Any failure while toggling restarts the application. TopMost and the menu
                     // check mark may already have changed before the file write.
                     MessageBox.Show("Error Detected; Restarting Application...", "Error Code 0006");
-                    var ex = Application.StartupPath + "ServerLog.log";
+                    var path = Application.StartupPath + "ServerLog.log";
                     if (!File.Exists(Application.StartupPath + "ServerLog.log"))
                     {
-                        File.WriteAllText(ex, DateTime.Now.ToString() + " [WARN] Requester: Error Detected Just Restarting.");
+                        File.WriteAllText(path, DateTime.Now.ToString() + " [WARN] Requester: Error Detected Just Restarting.");
                     }
                     else
                     {
-                        File.AppendAllText(ex, Environment.NewLine + DateTime.Now.ToString() + " [WARN] Requester: Error Detected Just Restarting.");
+                        File.AppendAllText(path, Environment.NewLine + DateTime.Now.ToString() + " [WARN] Requester: Error Detected Just Restarting.");
                     }
                     Application.Restart();
                 }
