@@ -121,7 +121,7 @@ namespace DJ_Required_Setup
                 }
                 else
                 {
-                    string appendText = Environment.NewLine + "" + DateTime.Now.ToString() + " [Information] " + Console.Text;
+                    string appendText = Environment.NewLine + DateTime.Now.ToString() + " [Information] " + Console.Text;
                     File.AppendAllText(path, appendText);
                 }
 
@@ -160,9 +160,7 @@ namespace DJ_Required_Setup
                     this.comboBox6.ValueMember = "Req_From";
                     this.comboBox6.DataSource = dt;
 
-                    string text = comboBox1.Items.Count.ToString();
-
-                    if ((alertOnNewRequestsToolStripMenuItem.Checked == true) && (text != "0"))
+                    if ((alertOnNewRequestsToolStripMenuItem.Checked == true) && (comboBox1.Items.Count != 0))
                     {
                         notifyIcon2.Visible = true;
                         notifyIcon2.BalloonTipText = "New Request In! " + comboBox4.Text + " - " + comboBox5.Text;
@@ -206,9 +204,7 @@ namespace DJ_Required_Setup
                     this.comboBox6.ValueMember = "Req_From";
                     this.comboBox6.DataSource = dt;
 
-                    string text = comboBox1.Items.Count.ToString();
-
-                    if ((alertOnNewRequestsToolStripMenuItem.Checked == true) && (text != "0"))
+                    if ((alertOnNewRequestsToolStripMenuItem.Checked == true) && (comboBox1.Items.Count != 0))
                     {
                         notifyIcon2.Visible = true;
                         notifyIcon2.BalloonTipText = "New Request In! " + comboBox4.Text + " - " + comboBox5.Text;
@@ -238,7 +234,7 @@ namespace DJ_Required_Setup
                 }
                 else
                 {
-                    string appendText = Environment.NewLine + "" + DateTime.Now.ToString() + " [ERROR] " + Console.Text;
+                    string appendText = Environment.NewLine + DateTime.Now.ToString() + " [ERROR] " + Console.Text;
                     File.AppendAllText(path, appendText);
                 }
             }
@@ -252,13 +248,13 @@ namespace DJ_Required_Setup
                     Getting_queue = "SELECT DJ_Name, Online, Name from samrequest.broadcasting where Name=@Name AND DJ_Name=@DJ_Name AND Company=@Company;";
 
                     //---Connect String to MYSQL Server---
-                    string string1;
-                    string1 = "server=db.example;port=3307;user=broadcasting;password=YOUR_PASSWORD;";
+                    string connectionString;
+                    connectionString = "server=db.example;port=3307;user=broadcasting;password=YOUR_PASSWORD;";
 
                     string Get_Queue_DJ_Name = "";
 
                     //---Connection String to MYSQL Code---
-                    using (MySqlConnection con1 = new MySqlConnection(string1))
+                    using (MySqlConnection con1 = new MySqlConnection(connectionString))
                     {
                         con1.Open();
                         using (MySqlCommand command1 = new MySqlCommand(Getting_queue, con1))
@@ -271,7 +267,6 @@ namespace DJ_Required_Setup
                             while (reader.Read())
                             {
                                 Get_Queue_DJ_Name = reader[0] as string;
-                                var Get_Queue_Online = reader[1];
                                 base.Name = reader[2] as string;
 
                                 break;
@@ -328,13 +323,13 @@ namespace DJ_Required_Setup
                         Getting_queue = "SELECT DJ_Name, Online, Name from samrequest.broadcasting where Name=@Name AND DJ_Name=@DJ_Name AND Company=@Company;";
 
                         //---Connect String to MYSQL Server---
-                        string string1;
-                        string1 = "server=db.example;port=3307;user=broadcasting;password=YOUR_PASSWORD;";
+                        string connectionString;
+                        connectionString = "server=db.example;port=3307;user=broadcasting;password=YOUR_PASSWORD;";
 
                         string Get_Queue_DJ_Name = "";
 
                         //---Connection String to MYSQL Code---
-                        using (MySqlConnection con1 = new MySqlConnection(string1))
+                        using (MySqlConnection con1 = new MySqlConnection(connectionString))
                         {
                             con1.Open();
                             using (MySqlCommand command1 = new MySqlCommand(Getting_queue, con1))
@@ -347,7 +342,6 @@ namespace DJ_Required_Setup
                                 while (reader.Read())
                                 {
                                     Get_Queue_DJ_Name = reader[0] as string;
-                                    var Get_Queue_Online = reader[1];
                                     base.Name = reader[2] as string;
 
                                     break;
@@ -401,13 +395,13 @@ namespace DJ_Required_Setup
                         Getting_queue = "SELECT DJ_Name, Online, Name from samrequest.broadcasting where Name=@Name AND DJ_Name=@DJ_Name AND Company=@Company;";
 
                         //---Connect String to MYSQL Server---
-                        string string1;
-                        string1 = "server=db.example;port=3307;user=broadcasting;password=YOUR_PASSWORD;";
+                        string connectionString;
+                        connectionString = "server=db.example;port=3307;user=broadcasting;password=YOUR_PASSWORD;";
 
                         string Get_Queue_DJ_Name = "";
 
                         //---Connection String to MYSQL Code---
-                        using (MySqlConnection con1 = new MySqlConnection(string1))
+                        using (MySqlConnection con1 = new MySqlConnection(connectionString))
                         {
                             con1.Open();
                             using (MySqlCommand command1 = new MySqlCommand(Getting_queue, con1))
@@ -420,7 +414,6 @@ namespace DJ_Required_Setup
                                 while (reader.Read())
                                 {
                                     Get_Queue_DJ_Name = reader[0] as string;
-                                    var Get_Queue_Online = reader[1];
                                     base.Name = reader[2] as string;
 
                                     break;
@@ -481,7 +474,7 @@ namespace DJ_Required_Setup
                 }
                 else
                 {
-                    string appendText = Environment.NewLine + "" + DateTime.Now.ToString() + " [ERROR] Requester: Blocked Connections.";
+                    string appendText = Environment.NewLine + DateTime.Now.ToString() + " [ERROR] Requester: Blocked Connections.";
                     File.AppendAllText(path, appendText);
                 }
             }
@@ -494,11 +487,11 @@ namespace DJ_Required_Setup
                 Getting_queue = "SELECT Name, Allowed, DJ_Name, Online from samrequest.broadcasting where Name=@Name AND DJ_Name=@DJ_Name AND Company=@Company;";
 
                 //---Connect String to MYSQL Server---
-                string string1;
-                string1 = "server=db.example;port=3307;user=broadcasting;password=YOUR_PASSWORD;";
+                string connectionString;
+                connectionString = "server=db.example;port=3307;user=broadcasting;password=YOUR_PASSWORD;";
 
                 //---Connection String to MYSQL Code---
-                using (MySqlConnection con1 = new MySqlConnection(string1))
+                using (MySqlConnection con1 = new MySqlConnection(connectionString))
                 {
                     con1.Open();
                     using (MySqlCommand command1 = new MySqlCommand(Getting_queue, con1))
@@ -510,11 +503,7 @@ namespace DJ_Required_Setup
 
                         while (reader.Read())
                         {
-                            var Get_Name = reader[0] as string;
-                            string Get_Allowed = reader[1] as string;
-                            var Get_DJ_Name = reader[2] as string;
-
-                            label13.Text = Get_Allowed;
+                            label13.Text = reader[1] as string;
 
                             break;
                         }
@@ -541,7 +530,7 @@ namespace DJ_Required_Setup
                 }
                 else
                 {
-                    string appendText = Environment.NewLine + "" + DateTime.Now.ToString() + " [ERROR] Requester: Blocked Connections.";
+                    string appendText = Environment.NewLine + DateTime.Now.ToString() + " [ERROR] Requester: Blocked Connections.";
                     File.AppendAllText(path, appendText);
                 }
             }
@@ -663,8 +652,7 @@ namespace DJ_Required_Setup
             {
                 string path = Application.StartupPath + "ServerLog.log";
                 File.AppendAllText(path, Environment.NewLine + DateTime.Now.ToString() + " [ALERT] Requester ShutDown Request Sent! Turning Off Encoder....");
-                string URL = "http://127.0.0.1:1221/event/Stop";
-                Reset.Source = new Uri(URL);
+                Reset.Source = new Uri("http://127.0.0.1:1221/event/Stop");
                 File.AppendAllText(path, Environment.NewLine + DateTime.Now.ToString() + " [ALERT] Requester: Encoder Shutdown Successful!");
                 System.Threading.Thread.Sleep(5000);
                 Application.Exit();
@@ -672,8 +660,7 @@ namespace DJ_Required_Setup
             else
             {
                 File.WriteAllText(Application.StartupPath + "ServerLog.log", DateTime.Now.ToString() + " [ALERT] Requester ShutDown Request Sent! Turning Off Encoder....");
-                string URL = "http://127.0.0.1:1221/event/Stop";
-                Reset.Source = new Uri(URL);
+                Reset.Source = new Uri("http://127.0.0.1:1221/event/Stop");
                 System.Threading.Thread.Sleep(5000);
                 Application.Exit();
             }
@@ -689,8 +676,7 @@ namespace DJ_Required_Setup
             {
                 string path = Application.StartupPath + "ServerLog.log";
                 File.AppendAllText(path, Environment.NewLine + DateTime.Now.ToString() + " [ALERT] Requester ShutDown Request Sent! Turning Off Encoder....");
-                string URL = "http://127.0.0.1:1221/event/Stop";
-                Reset.Source = new Uri(URL);
+                Reset.Source = new Uri("http://127.0.0.1:1221/event/Stop");
                 File.AppendAllText(path, Environment.NewLine + DateTime.Now.ToString() + " [ALERT] Requester: Encoder Shutdown Successful!");
                 System.Threading.Thread.Sleep(5000);
                 Application.Exit();
@@ -698,8 +684,7 @@ namespace DJ_Required_Setup
             else
             {
                 File.WriteAllText(Application.StartupPath + "ServerLog.log", DateTime.Now.ToString() + " [ALERT] Requester ShutDown Request Sent! Turning Off Encoder....");
-                string URL = "http://127.0.0.1:1221/event/Stop";
-                Reset.Source = new Uri(URL);
+                Reset.Source = new Uri("http://127.0.0.1:1221/event/Stop");
                 System.Threading.Thread.Sleep(5000);
                 Application.Exit();
             }
