@@ -668,26 +668,8 @@ namespace DJ_Required_Setup
 
         private void exitToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // Application.Exit below raises FormClosing, whose handler would log and stop again.
-            FormClosing -= Main_FormClosing;
-            this.Hide();
-
-            if (File.Exists(Application.StartupPath + "ServerLog.log"))
-            {
-                string path = Application.StartupPath + "ServerLog.log";
-                File.AppendAllText(path, Environment.NewLine + DateTime.Now.ToString() + " [ALERT] Requester ShutDown Request Sent! Turning Off Encoder....");
-                Reset.Source = new Uri("http://127.0.0.1:1221/event/Stop");
-                File.AppendAllText(path, Environment.NewLine + DateTime.Now.ToString() + " [ALERT] Requester: Encoder Shutdown Successful!");
-                System.Threading.Thread.Sleep(5000);
-                Application.Exit();
-            }
-            else
-            {
-                File.WriteAllText(Application.StartupPath + "ServerLog.log", DateTime.Now.ToString() + " [ALERT] Requester ShutDown Request Sent! Turning Off Encoder....");
-                Reset.Source = new Uri("http://127.0.0.1:1221/event/Stop");
-                System.Threading.Thread.Sleep(5000);
-                Application.Exit();
-            }
+            // File > Exit shuts down as closing the window does: log, stop the encoder, quit.
+            Main_FormClosing(sender, new FormClosingEventArgs(CloseReason.UserClosing, false));
         }
 
         internal static async Task SaveFile(string fileUrl, string pathToSave)
